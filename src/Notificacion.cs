@@ -130,9 +130,9 @@ namespace Powmodoro
         {
             get
             {
-                // Only the minute and second parts are shown, so 65 minutes left reads "05:00".
+                // Whole minutes, so 65 minutes left reads "65:00".
                 TimeSpan Restante = dtComienzo + TimeSpan.FromMilliseconds(parametros.Intervalo) - DateTime.Now;
-                return Restante.Minutes.ToString().PadLeft(2, '0') + ":" + Restante.Seconds.ToString().PadLeft(2, '0');
+                return ((int)Restante.TotalMinutes).ToString().PadLeft(2, '0') + ":" + Restante.Seconds.ToString().PadLeft(2, '0');
             }
         }
 

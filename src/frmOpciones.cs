@@ -199,10 +199,12 @@ namespace Powmodoro
 
         private void notifyIcon1_BalloonTipShown(object sender, EventArgs e)
         {
+            timerInfo.Start();
         }
 
         private void notifyIcon1_BalloonTipClosed(object sender, EventArgs e)
         {
+            timerInfo.Stop();
         }
 
         private void linkWeb_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -212,21 +214,22 @@ namespace Powmodoro
 
         private void btForzarRespiro_Click(object sender, EventArgs e)
         {
-            // Restarting after showing makes the next automatic notice a full interval from now.
-            notificacionRespiro.MostrarAhora();
+            // Restarting before showing: the notice then counts a full interval from its display, and
+            // while another notice shows it retries each second instead of waiting a whole interval.
             notificacionRespiro.Reiniciar();
+            notificacionRespiro.MostrarAhora();
         }
 
         private void btForzarOjos_Click(object sender, EventArgs e)
         {
-            notificacionOjos.MostrarAhora();
             notificacionOjos.Reiniciar();
+            notificacionOjos.MostrarAhora();
         }
 
         private void btForzarPostura_Click(object sender, EventArgs e)
         {
-            notificacionSilla.MostrarAhora();
             notificacionSilla.Reiniciar();
+            notificacionSilla.MostrarAhora();
         }
 
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
