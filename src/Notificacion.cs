@@ -109,8 +109,8 @@ namespace Powmodoro
 
         /// <summary>
         /// Replaces the whole parameter object without going through the Parametros setter, so the
-        /// timer keeps its old state. Call Habilitar afterwards. A missing file returns false and
-        /// keeps the current values.
+        /// timer keeps its old state. Call Habilitar afterwards. A missing or malformed file returns
+        /// false and keeps the current values.
         /// </summary>
         public bool Cargar()
         {
@@ -118,9 +118,18 @@ namespace Powmodoro
                 return false;
 
             XmlSerializer deseria = new XmlSerializer(typeof(NotificacionBase));
-            System.IO.StreamReader datafile = new System.IO.StreamReader(appData + @"\" + parametros.NombreInterno + ".xml");
-            object des = deseria.Deserialize(datafile.BaseStream);
-            datafile.Close();
+            object des;
+            using (System.IO.StreamReader datafile = new System.IO.StreamReader(appData + @"\" + parametros.NombreInterno + ".xml"))
+            {
+                try
+                {
+                    des = deseria.Deserialize(datafile.BaseStream);
+                }
+                catch (InvalidOperationException)
+                {
+                    return false;
+                }
+            }
             parametros = (NotificacionBase)des;
 
             return true;
@@ -149,7 +158,7 @@ namespace Powmodoro
                 return;
 
             parametros.Habilitado = bHabilitar;
-            timerNotificacion.Interval = parametros.Intervalo;
+            Intervalo(parametros.Intervalo);
             timerNotificacion.Enabled = bHabilitar;
             // TextoRestante counts from this moment.
             dtComienzo = DateTime.Now;
@@ -212,7 +221,7 @@ namespace Powmodoro
             System.Media.SystemSounds.Asterisk.Play();
             // Restores the full interval after any one-second retries, and the countdown restarts
             // from this display.
-            timerNotificacion.Interval = parametros.Intervalo;
+            Intervalo(parametros.Intervalo);
             dtComienzo = DateTime.Now;
         }
 

@@ -12,7 +12,8 @@ namespace Powmodoro
         Notificacion notificacionSilla;
 
         /// <summary>
-        /// Only the exit menu sets this; every other close just hides the form to the tray.
+        /// Only the exit menu sets this; every other close by the user just hides the form to the
+        /// tray, while a shutdown or logoff still ends the program.
         /// </summary>
         private bool bForzarCierre = false;
 
@@ -112,7 +113,7 @@ namespace Powmodoro
         private void frmOpciones_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Cancelling keeps the tray icon and timers alive.
-            e.Cancel = !bForzarCierre;
+            e.Cancel = !bForzarCierre && e.CloseReason == CloseReason.UserClosing;
             if (e.Cancel)
                 this.Hide();
         }

@@ -126,8 +126,12 @@ namespace Powmodoro.Tests
             opciones.Close();
             Assert.IsFalse(opciones.Visible || opciones.IsDisposed);
             opciones.Show();
+            // A shutdown or logoff is not held back.
+            FormClosingEventArgs apagado = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+            Llamar(opciones, "frmOpciones_FormClosing", null, apagado);
+            Assert.IsFalse(apagado.Cancel);
 
-            // The interval can't be entered as zero: a timer would throw on it.
+            // The interval can't be entered as zero.
             Assert.AreEqual(1m, ((NumericUpDown)Fila(1, "nudIntervaloMin")).Minimum);
             ((NumericUpDown)Fila(1, "nudIntervaloMin")).Value = 30;
             ((NumericUpDown)Fila(1, "nudDuracionSeg")).Value = 15;
@@ -269,6 +273,12 @@ namespace Powmodoro.Tests
             Assert.That(respiro.TextoRestante, Is.EqualTo("25:00").Or.EqualTo("24:59"));
             Assert.IsTrue(Corriendo("notificacionRespiro"));
             Assert.IsFalse(Corriendo("notificacionSilla"));
+
+            // A zero interval is stored, and restarting or showing then keeps the timer's last one.
+            respiro.Intervalo(0);
+            Pulsar("btReiniciar");
+            Pulsar("btForzarRespiro");
+            Assert.IsTrue(Corriendo("notificacionRespiro"));
         }
 
         [Test]
