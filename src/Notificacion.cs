@@ -118,19 +118,17 @@ namespace Powmodoro
                 return false;
 
             XmlSerializer deseria = new XmlSerializer(typeof(NotificacionBase));
-            object des;
             using (System.IO.StreamReader datafile = new System.IO.StreamReader(appData + @"\" + parametros.NombreInterno + ".xml"))
             {
                 try
                 {
-                    des = deseria.Deserialize(datafile.BaseStream);
+                    parametros = (NotificacionBase)deseria.Deserialize(datafile.BaseStream);
                 }
                 catch (InvalidOperationException)
                 {
                     return false;
                 }
             }
-            parametros = (NotificacionBase)des;
 
             return true;
         }
