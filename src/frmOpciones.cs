@@ -184,11 +184,11 @@ namespace Powmodoro
                 }
                 else
                 {
-                    TimeSpan tsTiempoTranscurrido;
-                    tsTiempoTranscurrido = dtMostrandoInfo + TimeSpan.FromMilliseconds(9000) - DateTime.Now;
+                    TimeSpan tsTiempoRestante;
+                    tsTiempoRestante = dtMostrandoInfo + TimeSpan.FromMilliseconds(9000) - DateTime.Now;
 
-                    if (tsTiempoTranscurrido.TotalMilliseconds > 0)
-                        notifyIcon1.ShowBalloonTip((int)Math.Floor(tsTiempoTranscurrido.TotalMilliseconds));
+                    if (tsTiempoRestante.TotalMilliseconds > 0)
+                        notifyIcon1.ShowBalloonTip((int)Math.Floor(tsTiempoRestante.TotalMilliseconds));
                 }
             }
         }
